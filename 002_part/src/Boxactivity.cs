@@ -498,12 +498,12 @@ public class Boxactivity : MonoBehaviour {
 				{
 					print("splited");
 					
-					// The popup is created on every split tile landing, even when the block is
-					// lying and no split happens. It is destroyed only when a half is tapped.
-					mCreatedSplitPopUp = Instantiate(GameGUI_ipad.instance._SplitPopUpPrefab) as GameObject;
-					
 					if(target.transform.position.y > 2)
 					{
+						// The popup comes only with a split. It goes when a half is tapped or it
+						// is closed.
+						mCreatedSplitPopUp = Instantiate(GameGUI_ipad.instance._SplitPopUpPrefab) as GameObject;
+						
 						GetComponent<AudioSource>().clip = LevelHandler.Instance.split;
 						GetComponent<AudioSource>().Play();
 						
@@ -808,7 +808,7 @@ public class Boxactivity : MonoBehaviour {
 		EventManager.RetryTrigger();
 	}
 	
-	int checkplate(string platename)
+	public int checkplate(string platename)
 	{
 		if(platename == "plate")
 		{
@@ -840,7 +840,7 @@ public class Boxactivity : MonoBehaviour {
 		}
 	}
 
-	int checkcross(string crossname)
+	public int checkcross(string crossname)
 	{
 		if(crossname == "cross")
 		{

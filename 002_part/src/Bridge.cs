@@ -71,7 +71,7 @@ public partial class Bridge : MonoBehaviour {
 	private Vector3 endpos122;
 	private AudioClip bridgesound;
 	/// <summary>
-	/// Fixed step size per use, not scaled by frame time.
+	/// Fixed step size per frame, not scaled by frame time.
 	/// </summary>
 	private float speed_1 = 0.01f;
     /// <summary>
@@ -84,5 +84,43 @@ public partial class Bridge : MonoBehaviour {
         // no "bridge" asset exists there, or it is not an AudioClip, the "as" cast leaves
         // bridgesound null rather than throwing.
         bridgesound = Resources.Load("bridge") as AudioClip;
+    }
+    /// <summary>
+    /// Each assigned piece N follows its switch hiddenBN, a plate or a cross of boxactivity. While
+    /// the switch is on, the piece sinks speed_1 a frame to endposN1, then slides to endposN2;
+    /// while it is off, it comes back the same way to startposN1. bridgesound plays as a piece
+    /// starts to move.
+    /// </summary>
+    private void Update()
+    {
+        GameObject[] switches = { hiddenB1, hiddenB2, hiddenB3, hiddenB4, hiddenB5, hiddenB6, hiddenB7, hiddenB8, hiddenB9, hiddenB10, hiddenB11, hiddenB12 };
+        GameObject[] pieces = { hiddenpath1, hiddenpath2, hiddenpath3, hiddenpath4, hiddenpath5, hiddenpath6, hiddenpath7, hiddenpath8, hiddenpath9, hiddenpath10, hiddenpath11, hiddenpath12 };
+        Vector3[] starts = { startpos11, startpos21, startpos31, startpos41, startpos51, startpos61, startpos71, startpos81, startpos91, startpos101, startpos111, startpos121 };
+        Vector3[] lowered = { endpos11, endpos21, endpos31, endpos41, endpos51, endpos61, endpos71, endpos81, endpos91, endpos101, endpos111, endpos121 };
+        Vector3[] shifted = { endpos12, endpos22, endpos32, endpos42, endpos52, endpos62, endpos72, endpos82, endpos92, endpos102, endpos112, endpos122 };
+        for (int i = 0; i < pieces.Length; i++)
+        {
+            if (pieces[i] == null || switches[i] == null)
+            {
+                continue;
+            }
+            bool on = switches[i].tag == "plate" ? boxactivity.platestatus[boxactivity.checkplate(switches[i].name)] : boxactivity.crossstatus[boxactivity.checkcross(switches[i].name)];
+            Vector3 position = pieces[i].transform.position;
+            Vector3 goal;
+            if (on)
+            {
+                goal = position.y > lowered[i].y ? lowered[i] : shifted[i];
+            }
+            else
+            {
+                goal = position.x != lowered[i].x || position.z != lowered[i].z ? lowered[i] : starts[i];
+            }
+            if (position != goal && (position == starts[i] || position == shifted[i]))
+            {
+                GetComponent<AudioSource>().clip = bridgesound;
+                GetComponent<AudioSource>().Play();
+            }
+            pieces[i].transform.position = Vector3.MoveTowards(position, goal, speed_1);
+        }
     }
 }

@@ -7,14 +7,17 @@ public class CAnimateWithCurve : MonoBehaviour
 {
 	public AnimationCurve _Curve;
 	
+	private float mfStartTime;
+	
 	private void Start()
 	{
+		mfStartTime = Time.time;
 	}
 	
 	private void Update()
 	{
-		// Time.time counts seconds since the game started, not since this component began.
-		OnCurveEvaluation( _Curve.Evaluate( Time.time ) );
+		// The curve runs from this component's start.
+		OnCurveEvaluation( _Curve.Evaluate( Time.time - mfStartTime ) );
 	}
 
 	public virtual void OnCurveEvaluation( float pEvaluatedValue )

@@ -445,6 +445,7 @@ public class GameGUI_ipad:MonoBehaviour
 		// the game.
 		AudioListener.volume = 1;
 		soundflag = false;
+		PlayerPrefs.SetInt ("sond", 0);
 		cam.GetComponent<AudioSource>().clip = LevelHandler.Instance.menu_click;
 		cam.GetComponent<AudioSource>().Play ();
 
@@ -455,6 +456,7 @@ public class GameGUI_ipad:MonoBehaviour
 		// The click below is played after muting, so at volume 0 it is not heard.
 		AudioListener.volume = 0;
 		soundflag = true;
+		PlayerPrefs.SetInt ("sond", 1);
 		cam.GetComponent<AudioSource>().clip = LevelHandler.Instance.menu_click;
 		cam.GetComponent<AudioSource>().Play ();
 
@@ -530,6 +532,7 @@ public class GameGUI_ipad:MonoBehaviour
 
 		screen3flag = false;
 		gui_loadlevel = true;
+		StartCoroutine (loadlevel ());
 		// Scene loading is requested before the GamePlay screen is shown.
 		Application.LoadLevel ("level" + j);
 		_screenManager.LoadScreen ("GamePlay");
@@ -562,9 +565,7 @@ public class GameGUI_ipad:MonoBehaviour
 		// Cleared before the next scene is requested.
 		boxactivity1.levelcompletedflag = false;
 		gui_loadlevel = true;
-		// Called without StartCoroutine, so none of the camera setup or the clearing of
-		// gui_loadlevel runs from this call.
-		loadlevel ();
+		StartCoroutine (loadlevel ());
 
 		Application.LoadLevel ("level" + actualLevelCount);
 		// The event name uses the real scene number of the next level.

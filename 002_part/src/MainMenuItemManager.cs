@@ -32,6 +32,7 @@ public class MainMenuItemManager : GUIItemsManager
 		{
 				ExternalInterfaceHandler.Instance.ExternalBackGroundAds = eEXTERNAL_BackGround_FullAds.Activate;
 				Custom ();
+				CheckIsAdsRemoved ();
 				SoundInit ();
 		}
 
@@ -106,7 +107,7 @@ public class MainMenuItemManager : GUIItemsManager
 		public void CheckIsAdsRemoved ()
 		{
 				// Only the exact value 1, written after a successful purchase, hides the button.
-				// This persists across launches.
+				// Awake checks it too, so this persists across launches.
 				if (PlayerPrefs.GetInt ("RemoveAds") == 1) {
 						_RemoveAds.SetActive (false);
 				}

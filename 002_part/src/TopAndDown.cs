@@ -18,6 +18,7 @@ public class TopAndDown : MonoBehaviour {
 		_transform = this.transform;
 		 myPosition = transform.position;  // note the current position
         mfStartTime = Time.time;
+        time = Time.time;
 
 	}
 
@@ -42,7 +43,7 @@ public class TopAndDown : MonoBehaviour {
         {
             _transform.Translate(0, -_AnimationSpeed * Time.deltaTime, 0);
         }
-        // time starts at 0, so the first turn is timed from scene time zero, not from Start.
+        // time starts at Start, so the first turn comes _timeInterval after it.
         // Resetting time here stops the next check from turning back in the same frame.
         if (Time.time - time > _timeInterval && top)
         {

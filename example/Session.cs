@@ -25,12 +25,10 @@ public static class Session
 		switch (words.Length == 0 ? "" : words[0])
 		{
 			case "tap":
-				GUITexture button = Host.Objects.LastOrDefault(o => o.name == words[1] && o.activeInHierarchy && o.GetComponent<GUIItemButton>() != null)?.GetComponent<GUITexture>();
-				if (button == null)
+				if (!Tap(words[1]))
 				{
 					return false;
 				}
-				Click(button.pixelInset.center.x, button.pixelInset.center.y);
 				break;
 			case "touch":
 				Vector3 point = Camera.main.WorldToScreenPoint(GameObject.Find(words[1]).transform.position);
@@ -62,6 +60,18 @@ public static class Session
 		return true;
 	}
 
+	/// <summary>Touches and releases the newest shown button of that name, in two frames.</summary>
+	public static bool Tap(string item)
+	{
+		GUITexture button = Host.Objects.LastOrDefault(o => o.name == item && o.activeInHierarchy && o.GetComponent<GUIItemButton>() != null)?.GetComponent<GUITexture>();
+		if (button == null)
+		{
+			return false;
+		}
+		Click(button.pixelInset.center.x, button.pixelInset.center.y);
+		return true;
+	}
+
 	static void Click(float x, float y)
 	{
 		Host.SetMouse(x, y, true, true, false);
@@ -75,6 +85,7 @@ public static class Session
 	{
 		List<string> lines = new List<string>();
 		List<string> texts = new List<string>();
+		List<string> items = new List<string>();
 		List<string> shown = new List<string>();
 		foreach (string manager in new[] { "ScreenManager", "SubScreenManager" })
 		{
@@ -84,6 +95,7 @@ public static class Session
 			{
 				names.Add(screens.GetChild(i).name);
 				texts.AddRange(Texts(screens.GetChild(i).gameObject));
+				items.AddRange(screens.GetChild(i).GetComponentsInChildren<GUITexture>().Select(t => t.name));
 			}
 			shown.Add(names.Count == 0 ? "-" : string.Join(", ", names));
 		}
@@ -92,8 +104,10 @@ public static class Session
 		{
 			shown.Add("SplitPopUp");
 			texts.AddRange(Texts(popUp));
+			items.AddRange(popUp.GetComponentsInChildren<GUITexture>().Select(t => t.name));
 		}
 		lines.Add("screens: " + string.Join(" | ", shown));
+		lines.Add("items: " + string.Join(" ", items));
 		lines.Add("texts: " + string.Join(" | ", texts));
 		if (Application.loadedLevel > 0)
 		{

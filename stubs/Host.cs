@@ -262,6 +262,12 @@ namespace UnityEngine
 		static void LoadLevelNow(string name)
 		{
 			sPendingLevel = null;
+			if (!sLevels.TryGetValue(name, out var level))
+			{
+				Errors.Add("Level '" + name + "' couldn't be loaded because it has not been added to the build settings.");
+				Write(Errors[Errors.Count - 1]);
+				return;
+			}
 			foreach (GameObject go in sObjects.ToList())
 			{
 				if (go.transform.parent == null && !go.mKeep && !go.mDestroyed)
@@ -269,7 +275,6 @@ namespace UnityEngine
 					DestroyTree(go);
 				}
 			}
-			var level = sLevels[name];
 			sLoadedLevel = level.index;
 			sLoadedLevelName = name;
 			int first = sObjects.Count;

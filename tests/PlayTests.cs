@@ -89,7 +89,7 @@ public class PlayTests : GameTest
 		Do("swipe right", "swipe right");
 		Assert.False(Box.control);
 		Do("wait 1");
-		Assert.Equal("Empty", ScreenOf("SubScreenManager") ?? "Empty");
+		Assert.Null(ScreenOf("SubScreenManager"));
 		Do("wait 1");
 		Assert.Equal("LevelCompleted", ScreenOf("SubScreenManager"));
 		Assert.True(Box.levelcompletedflag);

@@ -264,8 +264,7 @@ namespace UnityEngine
 			sPendingLevel = null;
 			if (!sLevels.TryGetValue(name, out var level))
 			{
-				Errors.Add("Level '" + name + "' couldn't be loaded because it has not been added to the build settings.");
-				Write(Errors[Errors.Count - 1]);
+				LogError("Level '" + name + "' couldn't be loaded because it has not been added to the build settings.", null);
 				return;
 			}
 			foreach (GameObject go in sObjects.ToList())
@@ -327,24 +326,17 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>The game destroys whole objects only.</summary>
 		internal static void Destroy(Object obj, bool immediate)
 		{
-			if (obj is Component c && !(c is Transform))
+			GameObject go = (GameObject)obj;
+			if (immediate)
 			{
-				Call(c as MonoBehaviour, "OnDestroy", null);
-				c.mDestroyed = true;
-				c.gameObject.mComponents.Remove(c);
+				DestroyTree(go);
 			}
-			else if ((obj as GameObject ?? (obj as Component)?.gameObject) is GameObject go)
+			else if (!sPendingDestroy.Contains(go))
 			{
-				if (immediate)
-				{
-					DestroyTree(go);
-				}
-				else if (!sPendingDestroy.Contains(go))
-				{
-					sPendingDestroy.Add(go);
-				}
+				sPendingDestroy.Add(go);
 			}
 		}
 
@@ -487,9 +479,15 @@ namespace UnityEngine
 			}
 			catch (TargetInvocationException e)
 			{
-				Errors.Add(e.InnerException.ToString());
-				Write(e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+				LogError(e.InnerException.GetType().Name + ": " + e.InnerException.Message, e.InnerException);
 			}
+		}
+
+		/// <summary>An error as Unity's console shows it; the tests fail on any.</summary>
+		static void LogError(string line, Exception e)
+		{
+			Errors.Add(e == null ? line : e.ToString());
+			Write(line);
 		}
 
 		static MethodInfo Method(Type type, string name)
@@ -529,8 +527,7 @@ namespace UnityEngine
 			}
 			catch (Exception e)
 			{
-				Errors.Add(e.ToString());
-				Write(e.GetType().Name + ": " + e.Message);
+				LogError(e.GetType().Name + ": " + e.Message, e);
 				more = false;
 			}
 			if (!more)

@@ -30,7 +30,6 @@ namespace UnityEngine
 		public static bool GetMouseButton(int button) { return button == 0 && (Host.sMouseHeld || Host.sMouseDown); }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && Host.sMouseUp; }
 		public static bool GetKeyDown(KeyCode key) { return Host.sKeysDown.Contains(key); }
-		public static bool GetKey(KeyCode key) { return Host.sKeysDown.Contains(key); }
 	}
 
 	public static class Screen

@@ -119,6 +119,7 @@ public class MenuTests : GameTest
 	public void SelectionLocksLevelsAndPlaysOnlyUnlockedOnes()
 	{
 		Launch();
+		LevelHandler.Instance._LevelStats[0].IsLevelUnclocked = false;
 		Do("tap Play");
 		Assert.Equal("SelectionScreen", ScreenOf("ScreenManager"));
 		Assert.Equal("1 2 3", string.Join(" ", Enumerable.Range(1, 10).Where(n => Shown(n.ToString())).Select(n => Get<GUIText>(n.ToString()).text)));

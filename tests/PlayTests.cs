@@ -239,10 +239,11 @@ public class PlayTests : GameTest
 		Assert.Equal("level9", Application.loadedLevelName);
 		Assert.Equal(0, Box.steps);
 		Assert.Equal("3", Get<GUIText>("Level").text);
+		LevelHandler.Instance._LevelStats[2]._LevelStars.ForEach(s => s.IsRewarded = true);
 		Do(Level3Solution);
 		Do("wait 3", "back");
 		Assert.Equal("MainMenu", ScreenOf("ScreenManager"));
-		Assert.True(Sent("Show_FullScreen_Ads 3"));
+		Assert.Equal(2, Host.Output.Count(l => l == "native: Show_FullScreen_Ads 3"));
 	}
 
 	[Fact]
@@ -253,7 +254,10 @@ public class PlayTests : GameTest
 		Do(Level1Solution);
 		Do("wait 3");
 		Assert.Contains("\"BestSteps\":4", PlayerPrefs.GetString("LevelInfo"));
+		Do("send LevelCompleted ClaimJLPointsCallBack success");
 		Launch();
+		Assert.True(LevelHandler.Instance._LevelStats[0].IsRewarded(StarType.Three));
+		Assert.False(LevelHandler.Instance._LevelStats[1].IsRewarded(StarType.One));
 		Assert.True(LevelHandler.Instance._LevelStats[1].IsLevelUnclocked);
 		Assert.False(LevelHandler.Instance._LevelStats[2].IsLevelUnclocked);
 		Assert.Equal(4, LevelHandler.Instance._LevelStats[0].BestSteps);

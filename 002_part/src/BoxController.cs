@@ -167,6 +167,8 @@ public class BoxController : MonoBehaviour {
 							} else {
 								Ipoint = Vector2.zero;
 							}
+						} else {
+							Ipoint = Vector2.zero;
 						}
 					}
 				}
@@ -446,10 +448,10 @@ public class BoxController : MonoBehaviour {
 					int platei = checkplate (point1obj.name);
 					if (platestatus [platei] == false) {
 						platestatus [platei] = true;
-						crosscheck ();
+						StartCoroutine (crosscheck ());
 					} else {
 						platestatus [platei] = false;
-						crosscheck ();
+						StartCoroutine (crosscheck ());
 					}
 				}	 else if (point1base == "bridge") {
 						GetComponent<AudioSource>().clip = LevelHandler.Instance.bridge;
@@ -463,10 +465,10 @@ public class BoxController : MonoBehaviour {
 						int platei = checkplate (point1obj.name);
 						if (platestatus [platei] == false) {
 							platestatus [platei] = true;
-							crosscheck ();
+							StartCoroutine (crosscheck ());
 						} else {
 							platestatus [platei] = false;
-							crosscheck ();
+							StartCoroutine (crosscheck ());
 						}
 				} else if (point2base == "plate") {
 						GetComponent<AudioSource>().clip = LevelHandler.Instance.plate;
@@ -474,10 +476,10 @@ public class BoxController : MonoBehaviour {
 						int platei = checkplate (point2obj.name);
 						if (platestatus [platei] == false) {
 							platestatus [platei] = true;
-							crosscheck ();
+							StartCoroutine (crosscheck ());
 						} else {
 							platestatus [platei] = false;
-							crosscheck ();
+							StartCoroutine (crosscheck ());
 						}
 				} else if (point1base == "LW" || point2base == "LW") {
 					GetComponent<AudioSource>().clip = LevelHandler.Instance.LW;

@@ -884,6 +884,15 @@ public class Boxactivity : MonoBehaviour {
 	}
 	
 	/// <summary>
+	/// A scene left without a retry removes the handlers here, so no later event reaches this
+	/// destroyed instance.
+	/// </summary>
+	void OnDestroy ()
+	{
+		Retry ();
+	}
+	
+	/// <summary>
 	/// Handlers are removed on retry so the reloaded scene's instance does not find this one still
 	/// subscribed.
 	/// </summary>

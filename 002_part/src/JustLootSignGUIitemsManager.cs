@@ -30,7 +30,7 @@ public class JustLootSignGUIitemsManager : MonoBehaviour
 
 	public void OnCancel()
 	{
-		OnDestroy();
+		ExitAndDestroy();
 	}
 	#endregion
 
@@ -49,7 +49,7 @@ public class JustLootSignGUIitemsManager : MonoBehaviour
 	/// Update goes off so Back cannot restart the exit; the object is destroyed once the 0.35 s
 	/// exit animation has played.
 	/// </summary>
-	private void OnDestroy()
+	private void ExitAndDestroy()
 	{
 		this.enabled = false;
 		_Animator.SetBool ( "IsExiting", true );
@@ -69,6 +69,6 @@ public class JustLootSignGUIitemsManager : MonoBehaviour
 	/// </summary>
 	private void SignInCallBack ( string pStatus )
 	{
-		OnDestroy ();
+		ExitAndDestroy ();
 	}
 }

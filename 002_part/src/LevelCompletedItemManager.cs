@@ -339,12 +339,10 @@ public class LevelCompletedItemManager : GUIItemsManager {
 
 	void  Update ()
 	{
-		if(Input.GetKey(KeyCode.Escape) && _IsButtonsEnabled)
+		if(Input.GetKeyDown(KeyCode.Escape) && _IsButtonsEnabled)
 		{
-			// Escape acts as Home. ButtonEvent runs here even when CheckJLReward has already run
-			// it.
+			// Escape acts as Home, once a press, as the Home button does.
 			clickedButtonName = "HomeButton";
-			CheckJLReward();
 			ButtonEvent("HomeButton");
 		}
 	}

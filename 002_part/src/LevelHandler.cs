@@ -72,6 +72,13 @@ public class LevelHandler : MonoBehaviour {
 				// values is kept, with 0 meaning no best yet. It also saves once for every entry
 				// read.
 				_LevelStats[i].UpdateBestSteps(int.Parse(levelUnLockedPrefInfo[i].GetField("BestSteps").ToString()));
+				// Each star's claim flag is stored as 1 or 0 under "IsRewarded" and its index; data
+				// saved before the flags were kept has none, and the inspector values stay.
+				for( int j = 0; j < _LevelStats[i]._LevelStars.Count; j ++){
+					if(levelUnLockedPrefInfo[i].GetField("IsRewarded" + j) != null){
+						_LevelStats[i]._LevelStars[j].IsRewarded = int.Parse(levelUnLockedPrefInfo[i].GetField("IsRewarded" + j).ToString()) == 1;
+					}
+				}
 			}
 		}
 	}
@@ -88,6 +95,9 @@ public class LevelHandler : MonoBehaviour {
 			subLevelPrefInfo = new JSONObject();
 			subLevelPrefInfo.AddField("IsUnlocked", _LevelStats[i].IsLevelUnclocked ? 1 : 0);
 			subLevelPrefInfo.AddField("BestSteps", _LevelStats[i].BestSteps);
+			for(int j = 0; j < _LevelStats[i]._LevelStars.Count; j ++){
+				subLevelPrefInfo.AddField("IsRewarded" + j, _LevelStats[i]._LevelStars[j].IsRewarded ? 1 : 0);
+			}
 			levelPrefInfo.Add(subLevelPrefInfo);
 		}
 		PlayerPrefs.SetString("LevelInfo", levelPrefInfo.print());

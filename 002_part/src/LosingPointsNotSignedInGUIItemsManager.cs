@@ -42,7 +42,7 @@ public class LosingPointsNotSignedInGUIItemsManager : MonoBehaviour
 	{
 		// Read in OnDestroyAfterAnimating once the exit animation ends.
 		SelectedEvent = "cancel";
-		OnDestroy();
+		ExitAndDestroy();
 	}
 	#endregion
 
@@ -57,7 +57,7 @@ public class LosingPointsNotSignedInGUIItemsManager : MonoBehaviour
 	#endregion
 
 	#region CLASS FUNCTIONS
-	private void OnDestroy()
+	private void ExitAndDestroy()
 	{
 		this.enabled = false;
 		_Animator.SetBool ( "IsExiting", true );
@@ -77,6 +77,6 @@ public class LosingPointsNotSignedInGUIItemsManager : MonoBehaviour
 	private void SignInCallBack ( string pStatus )
 	{
 		this.enabled = true;
-		OnDestroy();
+		ExitAndDestroy();
 	}
 }

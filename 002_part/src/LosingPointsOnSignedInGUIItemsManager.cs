@@ -32,7 +32,7 @@ public class LosingPointsOnSignedInGUIItemsManager : MonoBehaviour
 	public void OnCancel()
 	{
 		SelectedEvent = "cancel";
-		OnDestroy();
+		ExitAndDestroy();
 	}
 
 	public void OnRedeemNow()
@@ -66,7 +66,7 @@ public class LosingPointsOnSignedInGUIItemsManager : MonoBehaviour
 	/// Update goes off so Back cannot restart the exit; the object is destroyed after the 0.35 s
 	/// animation.
 	/// </summary>
-	private void OnDestroy()
+	private void ExitAndDestroy()
 	{
 		this.enabled = false;
 		_Animator.SetBool ( "IsExiting", true );
@@ -87,7 +87,7 @@ public class LosingPointsOnSignedInGUIItemsManager : MonoBehaviour
 	private void ClaimNowCallBack ( string pStatus )
 	{
 		this.enabled = true;
-		OnDestroy ();
+		ExitAndDestroy ();
 	}
 	#endregion
 

@@ -30,7 +30,7 @@ public class NormalPopUpGUIItemsManager : MonoBehaviour
 	#region EVENT FUNCTIONS
 	public void OnCancel()
 	{
-		OnDestroy();
+		ExitAndDestroy();
 	}
 
 	public void OnEarnMore()
@@ -48,7 +48,7 @@ public class NormalPopUpGUIItemsManager : MonoBehaviour
 	/// Update goes off first so another Back press cannot restart the exit. Invoke still fires on a
 	/// disabled component, so the object is destroyed after the 0.35 s exit animation.
 	/// </summary>
-	private void OnDestroy()
+	private void ExitAndDestroy()
 	{
 		this.enabled = false;
 		_Animator.SetBool ( "IsExiting", true );

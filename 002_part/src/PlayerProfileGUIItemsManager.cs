@@ -51,7 +51,7 @@ public class PlayerProfileGUIItemsManager : MonoBehaviour
 
 	public void OnCancel()
 	{
-		OnDestroy();
+		ExitAndDestroy();
 	}
 	#endregion
 
@@ -70,7 +70,7 @@ public class PlayerProfileGUIItemsManager : MonoBehaviour
 	/// Update goes off so Back cannot restart the exit; the invoked destroy still runs on the
 	/// disabled component after 0.35 s.
 	/// </summary>
-	private void OnDestroy()
+	private void ExitAndDestroy()
 	{
 		this.enabled = false;
 		_Animator.SetBool ( "IsExiting", true );

@@ -60,7 +60,8 @@ public class SelectionItemManager : GUIItemsManager
 			// Button "3" on page 2 is level 13. _LevelStats is zero-based, hence level - 1.
 			int level = int.Parse (item.name) + ((_PageNo - 1) * _levelsInPage);
 			
-			if (LevelHandler.Instance._LevelStats [level - 1].IsLevelUnclocked) {
+			// Level 1 plays whatever its stats say, as the page shows it unlocked.
+			if (LevelHandler.Instance._LevelStats [level - 1].IsLevelUnclocked || level == 1) {
 					GameGUI_ipad.instance.PlayLevel (level + string.Empty);
 					ExternalInterfaceHandler.Instance.SendRequest(eEXTERNAL_REQ_TYPE.GoogleAnalyticsEvent,"Levels_OnPlay_Level" + level, null);
 			}
